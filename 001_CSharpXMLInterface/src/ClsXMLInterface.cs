@@ -26,6 +26,10 @@ namespace CSharpXMLInterface
 
         public string ParentElement { get; set; }
 
+        // The value read from an XML data file, and the dictionary's padding and dataType.
+        public string DataValue { get; set; }
+        public string Padding { get; set; }
+        public string DataType { get; set; }
 
     }
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.XPath;
+using CSharpXMLInterface;
 
 namespace XMLExchangePlus
 {
