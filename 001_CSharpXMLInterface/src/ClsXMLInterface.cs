@@ -304,8 +304,8 @@ namespace CSharpXMLInterface
             // the first patient.
             if (m_iTumorCount < m_iHowMany)
             {
-                errorCode = APIWrapper.XMLPlus_ReadTumor(m_iXMLID, m_iTumorCount);
                 m_iTumorCount++;
+                errorCode = APIWrapper.XMLPlus_ReadTumor(m_iXMLID, m_iTumorCount);
                 // Each tumor starts a new flat record, so the output built by GetData is reset
                 // here.
                 m_sOutput = "";
@@ -320,7 +320,7 @@ namespace CSharpXMLInterface
                 errorCode = APIWrapper.XMLPlus_GetPatientTumorsCount(m_iXMLID, ref m_iHowMany);
                
                 // The count is set to 1 because tumor 1 is read here. The next call in the branch
-                // above reads index 1 and then advances, as long as it stays below m_iHowMany.
+                // above advances it and then reads that tumor, while it is below m_iHowMany.
                 m_iTumorCount = 1;
                 errorCode = APIWrapper.XMLPlus_ReadTumor(m_iXMLID, m_iTumorCount);
                 m_sOutput = "";

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace geplus5
 {
@@ -175,7 +176,7 @@ namespace geplus5
             dict.LoadDictionary(m_sBaseDataDictionaryFile, m_sUserDefinedDataDictionaryFile, true);
 
 
-            XMLExchangePlus.XmlToFlatConverter conv = new XMLExchangePlus.XmlToFlatConverter(dict, sDataFileName);
+            XMLExchangePlus.NAACCRXmlNavigator conv = new XMLExchangePlus.NAACCRXmlNavigator(dict, sDataFileName);
             conv.ReadEditsLayout(m_sLayoutName, m_sMetafileName);
 
 
@@ -211,6 +212,45 @@ namespace geplus5
             conv.CloseStreams();
 
             return buffer;
+        }
+
+        // Converts an XML data file, tumor by tumor, to a flat file of the active layout's records.
+        private void ConvertXMLDataFile(string sDataFileName, string sFlatFileName)
+        {
+            XMLExchangePlus.NAACCRDictionary dict = new XMLExchangePlus.NAACCRDictionary();
+            dict.LoadDictionary(m_sBaseDataDictionaryFile, m_sUserDefinedDataDictionaryFile, true);
+
+            XMLExchangePlus.NAACCRXmlNavigator conv = new XMLExchangePlus.NAACCRXmlNavigator(dict, sDataFileName);
+            conv.ReadEditsLayout(m_sLayoutName, m_sMetafileName);
+
+            using (StreamWriter writer = new StreamWriter(sFlatFileName))
+            {
+                while (conv.NextPatient())
+                {
+                    while (conv.NextTumor())
+                        writer.WriteLine(conv.Convert());
+                }
+            }
+            conv.CloseStreams();
+        }
+
+        // The record type is the NaaccrData element's, the NAACCR version the base dictionary's and
+        // the record count the number of tumors.
+        private void ReadXMLDataFileInfo()
+        {
+            XMLExchangePlus.NAACCRDictionary dict = new XMLExchangePlus.NAACCRDictionary();
+            dict.LoadDictionary(m_sBaseDataDictionaryFile, m_sUserDefinedDataDictionaryFile, true);
+            m_NAACCRVersion = dict.NAACCRVersion;
+
+            XMLExchangePlus.NAACCRXmlNavigator conv = new XMLExchangePlus.NAACCRXmlNavigator(dict, dataFileName);
+            recordCount = conv.GetRecordsCount(dataFileName);
+            conv.CloseStreams();
+
+            using (XmlReader reader = XmlReader.Create(dataFileName))
+            {
+                reader.MoveToContent();
+                m_recordtype = reader.GetAttribute("recordType") ?? "";
+            }
         }
 
         public static bool IsFileLocked(string filename)

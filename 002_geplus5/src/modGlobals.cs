@@ -1,5 +1,8 @@
 using DocumentFormat.OpenXml.Wordprocessing;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml;
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Diagnostics.Eventing.Reader;
@@ -91,5 +94,26 @@ namespace geplus5
                                                    int   total_error_records,
                                                    int   total_error_messages,
                                                    double timeRemaining);
+
+    /// <summary>
+    /// Word reports: the engine writes a text report, and each of its lines becomes a paragraph of
+    /// a .docx in a fixed-width font, so that its columns stay aligned.
+    /// </summary>
+    public static class WordReport
+    {
+        public static void FromText(string textFileName, string docxFileName)
+        {
+            using (WordprocessingDocument doc = WordprocessingDocument.Create(docxFileName, WordprocessingDocumentType.Document))
+            {
+                Body body = new Body();
+                foreach (string line in File.ReadAllLines(textFileName))
+                {
+                    RunProperties font = new RunProperties(new RunFonts { Ascii = "Courier New", HighAnsi = "Courier New" });
+                    body.AppendChild(new Paragraph(new Run(font, new Text(line) { Space = SpaceProcessingModeValues.Preserve })));
+                }
+                doc.AddMainDocumentPart().Document = new Document(body);
+            }
+        }
+    }
 
 }

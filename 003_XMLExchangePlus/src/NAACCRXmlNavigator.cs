@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.XPath;
+using System.Data.SQLite;
 using CSharpXMLInterface;
 
 namespace XMLExchangePlus
@@ -20,6 +21,7 @@ namespace XMLExchangePlus
         public String DataValue { get; set; }
         string RecordType = "";
         string NaaccrVersion = "";
+        int LayoutRecordLength = 0;
 
         List<ValidationError> Errors = new List<ValidationError>();
 
@@ -138,9 +140,9 @@ namespace XMLExchangePlus
 
                     // An item whose end falls past the record length is dropped instead of
                     // failing. For example, ColumnStart 24190 with Length 10 against 24194 is
-                    // skipped. The check uses ColumnStart + Length rather than ColumnStart - 1 +
-                    // Length, so an item that ends exactly on the last column is skipped too.
-                    if (ColumnStart + Length > RecordLength)
+                    // skipped. ColumnStart is 1-based, so an item that ends exactly on the last
+                    // column is kept.
+                    if (ColumnStart - 1 + Length > RecordLength)
                         continue;
 
                     String val = d.Value.DataValue;
@@ -167,7 +169,7 @@ namespace XMLExchangePlus
                     ColumnStart = d.Value.ColumnStart;
                     Length = d.Value.Length;
 
-                    if (ColumnStart + Length > RecordLength)
+                    if (ColumnStart - 1 + Length > RecordLength)
                         continue;
 
                     String val = d.Value.DataValue;
@@ -189,7 +191,7 @@ namespace XMLExchangePlus
                     ColumnStart = d.Value.ColumnStart;
                     Length = d.Value.Length;
 
-                    if (ColumnStart + Length > RecordLength)
+                    if (ColumnStart - 1 + Length > RecordLength)
                         continue;
 
                     String val = d.Value.DataValue;
@@ -224,6 +226,36 @@ namespace XMLExchangePlus
             response.Insert(ColumnStart- 1, this.NaaccrVersion);
 
             return response.ToString();
+        }
+
+        /// <summary>
+        /// Keeps for Convert the record length of the metafile's layout: the last column that a
+        /// field of the layout reaches.
+        /// </summary>
+        public void ReadEditsLayout(string layoutName, string metafileName)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + metafileName))
+            {
+                conn.Open();
+                using (SQLiteCommand cmd = new SQLiteCommand("SELECT MAX(p.StartPos + f.FieldLength - 1) FROM EE_LayoutFieldsPivot p " +
+                    "JOIN EE_Fields f ON f.PKey = p.FieldPKey JOIN EE_Layouts l ON l.PKey = p.LayoutPKey WHERE l.LayoutName = @layoutName", conn))
+                {
+                    cmd.Parameters.AddWithValue("@layoutName", layoutName);
+                    LayoutRecordLength = System.Convert.ToInt32(cmd.ExecuteScalar());
+                }
+            }
+        }
+
+        // convert the current tumor to a record of the layout read by ReadEditsLayout
+        public String Convert()
+        {
+            return ConvertFlat(LayoutRecordLength);
+        }
+
+        public void CloseStreams()
+        {
+            reader.Close();
+            stream.Close();
         }
 
         /// <summary>
