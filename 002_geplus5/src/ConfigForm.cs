@@ -110,11 +110,11 @@ namespace geplus5
             checkBoxSuppressWarnings.Checked = config.suppressWarnings;
             checkBoxReportCountsOnly.Checked = config.reportCountsOnly;
 
+            comboBoxReportFormat.SelectedIndex = (int)config.reportFormat;
             textBoxReportFileName.Text = config.reportFileName;
             textBoxSummaryFileName.Text = config.summaryFileName;
             textBoxReportTitle.Text = config.reportTitle;
             textBoxReportSubtitle.Text = config.reportSubtitle;
-            comboBoxReportFormat.SelectedIndex = (int)config.reportFormat;
             numericUpDownLinesPerPage.Value = Math.Max(numericUpDownLinesPerPage.Minimum, Math.Min(numericUpDownLinesPerPage.Maximum, config.linesPerPage));
             checkBoxOmitZeroCounts.Checked = config.omitZeroCounts;
             textBoxStartErrorRecord.Text = NumberText(config.startErrorRecord);
@@ -1081,14 +1081,14 @@ namespace geplus5
                 list.Items.Add(activeLayout.fields[n]);
         }
 
-        // Adds the field chosen in the available list to a list of chosen fields, once.
+        // Adds the field chosen in the available list to a list of chosen fields, once, and selects it there.
         private void AddField(ListBox list, List<int> fieldNumbers)
         {
             Field field = listBoxReportIdentifiers.SelectedItem as Field;
             if (field == null || fieldNumbers.Contains(field.fieldNumber))
                 return;
             fieldNumbers.Add(field.fieldNumber);
-            list.Items.Add(field);
+            list.SelectedIndex = list.Items.Add(field);
         }
 
         private void RemoveField(ListBox list, List<int> fieldNumbers)
