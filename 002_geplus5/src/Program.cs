@@ -18,7 +18,7 @@ namespace geplus5
             Form parent = new Form();
             parent.IsMdiContainer = true;
             parent.Text = Application.ProductName;
-            parent.Size = new System.Drawing.Size(1024, 700);
+            parent.Size = new System.Drawing.Size(1040, 740);
 
             ConfigForm form = new ConfigForm(args.Length > 0 ? args[0] : null);
             form.MdiParent = parent;
