@@ -42,9 +42,9 @@ namespace geplus5
         private bool showingRecord = false;
         private bool showingApplyAll = false;
 
-        private String editOptionsSearchTerm = "";
-        private String reportIdentifiersSearchTerm = "";
-        private String dataDisplaySearchTerm = "";
+        private TypeSearch editOptionsSearch;
+        private TypeSearch reportIdentifiersSearch;
+        private TypeSearch dataDisplaySearch;
 
         // The run in progress. The engine calls runCallback, so it is kept for the whole run.
         private EditRun run;
@@ -82,6 +82,10 @@ namespace geplus5
             savedConfigXml = config.ToXml();
 
             InitializeComponent();
+
+            editOptionsSearch = new TypeSearch(textBoxEditOptionsSearchTerm, term => SelectGridRow(dataGridViewEditOptions, term));
+            reportIdentifiersSearch = new TypeSearch(textBoxReportIdentifiersSearchTerm, SelectReportIdentifier);
+            dataDisplaySearch = new TypeSearch(textBoxDataDisplayAutoComplete, term => SelectGridRow(dataGridViewDataDisplay, term));
         }
 
         #region Configuration
@@ -560,6 +564,9 @@ namespace geplus5
                 MessageBox.Show(missing, Application.ProductName);
                 return;
             }
+            // A report still open elsewhere can't be written (IsFileLocked says so itself).
+            if (File.Exists(config.reportFileName) && IsFileLocked(config.reportFileName))
+                return;
 
             run = NewRun();
             buttonRunEdits.Text = "Stop";
@@ -905,35 +912,19 @@ namespace geplus5
 
         private void dataGridViewEditOptions_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsControl(e.KeyChar))
-                return;
-            editOptionsSearchTerm += e.KeyChar;
-            SearchEditOptions();
-            e.Handled = true;
+            editOptionsSearch.KeyPress(e);
         }
 
         private void dataGridViewEditOptions_KeyDown(object sender, KeyEventArgs e)
         {
-            String term = SearchTermAfterKey(editOptionsSearchTerm, e.KeyCode);
-            if (term != editOptionsSearchTerm)
-            {
-                editOptionsSearchTerm = term;
-                SearchEditOptions();
-                e.Handled = true;
-            }
-        }
-
-        private void SearchEditOptions()
-        {
-            textBoxEditOptionsSearchTerm.Text = editOptionsSearchTerm;
-            SelectGridRow(dataGridViewEditOptions, editOptionsSearchTerm);
+            editOptionsSearch.KeyDown(e);
         }
 
         // A click ends the search; a right click on a row outside the selection makes it the
         // selected and current row, for the context menu.
         private void dataGridViewEditOptions_MouseDown(object sender, MouseEventArgs e)
         {
-            editOptionsSearchTerm = textBoxEditOptionsSearchTerm.Text = "";
+            editOptionsSearch.Show("");
             DataGridView.HitTestInfo hit = dataGridViewEditOptions.HitTest(e.X, e.Y);
             if (e.Button == MouseButtons.Right && hit.RowIndex >= 0 && !dataGridViewEditOptions.Rows[hit.RowIndex].Selected)
             {
@@ -1163,32 +1154,19 @@ namespace geplus5
 
         private void listBoxReportIdentifiers_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsControl(e.KeyChar))
-                return;
-            reportIdentifiersSearchTerm += e.KeyChar;
-            SearchReportIdentifiers();
-            e.Handled = true;
+            reportIdentifiersSearch.KeyPress(e);
         }
 
         private void listBoxReportIdentifiers_KeyDown(object sender, KeyEventArgs e)
         {
-            String term = SearchTermAfterKey(reportIdentifiersSearchTerm, e.KeyCode);
-            if (term != reportIdentifiersSearchTerm)
-            {
-                reportIdentifiersSearchTerm = term;
-                SearchReportIdentifiers();
-                e.Handled = true;
-            }
+            reportIdentifiersSearch.KeyDown(e);
         }
 
-        private void SearchReportIdentifiers()
+        private void SelectReportIdentifier(String term)
         {
-            textBoxReportIdentifiersSearchTerm.Text = reportIdentifiersSearchTerm;
-            if (reportIdentifiersSearchTerm == "")
-                return;
             for (int i = 0; i < listBoxReportIdentifiers.Items.Count; i++)
             {
-                if (listBoxReportIdentifiers.Items[i].ToString().StartsWith(reportIdentifiersSearchTerm, StringComparison.OrdinalIgnoreCase))
+                if (listBoxReportIdentifiers.Items[i].ToString().StartsWith(term, StringComparison.OrdinalIgnoreCase))
                 {
                     listBoxReportIdentifiers.SelectedIndex = i;
                     return;
@@ -1303,34 +1281,18 @@ namespace geplus5
 
         private void dataGridViewDataDisplay_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsControl(e.KeyChar))
-                return;
-            dataDisplaySearchTerm += e.KeyChar;
-            SearchDataDisplay();
-            e.Handled = true;
+            dataDisplaySearch.KeyPress(e);
         }
 
         private void dataGridViewDataDisplay_KeyDown(object sender, KeyEventArgs e)
         {
-            String term = SearchTermAfterKey(dataDisplaySearchTerm, e.KeyCode);
-            if (term != dataDisplaySearchTerm)
-            {
-                dataDisplaySearchTerm = term;
-                SearchDataDisplay();
-                e.Handled = true;
-            }
-        }
-
-        private void SearchDataDisplay()
-        {
-            textBoxDataDisplayAutoComplete.Text = dataDisplaySearchTerm;
-            SelectGridRow(dataGridViewDataDisplay, dataDisplaySearchTerm);
+            dataDisplaySearch.KeyDown(e);
         }
 
         // A click ends the search.
         private void dataGridViewDataDisplay_MouseDown(object sender, MouseEventArgs e)
         {
-            dataDisplaySearchTerm = textBoxDataDisplayAutoComplete.Text = "";
+            dataDisplaySearch.Show("");
         }
 
         private void dataGridViewDataDisplay_Sorted(object sender, EventArgs e)
@@ -1341,22 +1303,51 @@ namespace geplus5
         #endregion
 
         /// <summary>
-        /// Type-to-search: Backspace shortens the term and Escape clears it.
+        /// Type-to-search in a list: typing extends the term, Backspace shortens it and Escape
+        /// clears it. The term shows in its box, and select picks the first item starting with it.
         /// </summary>
-        private static String SearchTermAfterKey(String term, Keys key)
+        private class TypeSearch
         {
-            if (key == Keys.Back && term.Length > 0)
-                return term.Substring(0, term.Length - 1);
-            if (key == Keys.Escape)
-                return "";
-            return term;
+            private String term = "";
+            private TextBox box;
+            private Action<String> select;
+
+            public TypeSearch(TextBox box, Action<String> select)
+            {
+                this.box = box;
+                this.select = select;
+            }
+
+            public void KeyPress(KeyPressEventArgs e)
+            {
+                if (Char.IsControl(e.KeyChar))
+                    return;
+                Show(term + e.KeyChar);
+                e.Handled = true;
+            }
+
+            public void KeyDown(KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Back && term.Length > 0)
+                    Show(term.Substring(0, term.Length - 1));
+                else if (e.KeyCode == Keys.Escape && term.Length > 0)
+                    Show("");
+                else
+                    return;
+                e.Handled = true;
+            }
+
+            public void Show(String newTerm)
+            {
+                term = box.Text = newTerm;
+                if (term != "")
+                    select(term);
+            }
         }
 
         // Makes the first row whose name (first column) starts with the term the selected one.
         private static void SelectGridRow(DataGridView grid, String term)
         {
-            if (term == "")
-                return;
             foreach (DataGridViewRow row in grid.Rows)
             {
                 if (Convert.ToString(row.Cells[0].Value).StartsWith(term, StringComparison.OrdinalIgnoreCase))
