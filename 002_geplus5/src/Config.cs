@@ -79,7 +79,8 @@ namespace geplus5
 
         public void Save(String fileName)
         {
-            File.WriteAllText(fileName, ToXml());
+            using (StreamWriter w = new StreamWriter(fileName))
+                new XmlSerializer(typeof(Config)).Serialize(w, this);
         }
 
         public static Config Load(String fileName)
