@@ -30,15 +30,15 @@ namespace Tests
             return records;
         }
 
-        // Converts sample.xml to a flat file; closes the message box that CompleteWork shows.
-        static string[] ConvertSampleXml()
+        // Converts an XML file to a flat file; closes the message box that CompleteWork shows.
+        static string[] ConvertSampleXml(string xmlFile = null)
         {
             string flat = TestData.TempFile(".txt");
             using (Timer closer = new Timer { Interval = 200 })
             {
                 closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); };
                 closer.Start();
-                new XMLInterface().ConvertFileXMLToFlat(TestData.XmlFile, flat, TestData.Dictionary);
+                new XMLInterface().ConvertFileXMLToFlat(xmlFile ?? TestData.XmlFile, flat, TestData.Dictionary);
             }
             return File.ReadAllLines(flat);
         }
@@ -73,6 +73,19 @@ namespace Tests
             Assert.Equal(XmlRecords[0], lines[0].Substring(0, 49));
             Assert.Equal(XmlRecords[3], lines[2].Substring(0, 49));
             Assert.Equal("", lines[0].Substring(49).Trim());
+        }
+
+        [Fact]
+        public void ConvertFileXMLToFlat_ReadsFileWithTwoNaaccrDataItems()
+        {
+            string xml = TestData.TempFile(".xml");
+            File.WriteAllLines(xml, File.ReadAllLines(TestData.XmlFile).Where(l => !l.Contains("\"registryId\"")));
+
+            string[] lines = ConvertSampleXml(xml);
+
+            Assert.Equal(3, lines.Length);
+            Assert.All(lines, l => Assert.Equal(24194, l.Length));
+            Assert.StartsWith("A180          00000001", lines[0]);
         }
 
         [Fact]

@@ -707,7 +707,7 @@ namespace CSharpXMLInterface
             string s = "";
 
             //find record type
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < cNodeList.Count; i++)
             {
                 if (cNodeList.Item(i).Attributes["naaccrId"].Value.ToUpper() == "RECORDTYPE")
                     s = cNodeList.Item(i).InnerText; //A , C, I
