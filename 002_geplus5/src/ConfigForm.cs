@@ -65,6 +65,7 @@ namespace geplus5
             public int[] identifiers;
             public int[] sortFields;
             public ProgressReport progress = new ProgressReport();
+            public int percent = -1;
             public int result;
         }
 
@@ -645,7 +646,8 @@ namespace geplus5
             e.Result = r;
         }
 
-        // The engine calls this after every record, on the worker's thread.
+        // The engine calls this after every record, on the worker's thread. The window gets an
+        // update only when the whole percentage changes; RunWorkerCompleted shows the run's totals.
         private void RunEditsCallback(IntPtr owner, int record_number, int num_records_in_file, int total_error_records, int total_error_messages, double timeRemaining)
         {
             ProgressReport p = run.progress;
@@ -654,7 +656,11 @@ namespace geplus5
             p.errorRecords = total_error_records;
             p.errors = total_error_messages;
             p.timeLeft = timeRemaining;
-            backgroundWorker.ReportProgress(num_records_in_file > 0 ? record_number * 100 / num_records_in_file : 0, p);
+            int percent = num_records_in_file > 0 ? record_number * 100 / num_records_in_file : 0;
+            if (percent == run.percent)
+                return;
+            run.percent = percent;
+            backgroundWorker.ReportProgress(percent, p);
         }
 
         private void backgroundWorkerRunEDITS_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -684,6 +690,7 @@ namespace geplus5
                 MessageBox.Show("The edits engine returned error " + r.result, Application.ProductName);
                 return;
             }
+            r.progress.UpdateProgressBar(progressBarRunEDITS, textBoxRecordsProcessed, textBoxRecordsWithErrors, textBoxErrorsReported, textBoxTimeRemaining);
 
             bool skipReport = config.skipErrorReport && r.progress.errorRecords == 0;
             if (r.word)
