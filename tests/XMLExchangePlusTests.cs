@@ -10,11 +10,11 @@ namespace Tests
     public class XMLExchangePlusTests
     {
         // As ConfigForm2_XML.cs opens it: base dictionary, user dictionary name, true.
-        static NAACCRXmlNavigator Open(string userDictionary)
+        static NAACCRXmlNavigator Open(string userDictionary, string xmlFile = null)
         {
             NAACCRDictionary dictionary = new NAACCRDictionary();
             dictionary.LoadDictionary(TestData.Dictionary, userDictionary, true);
-            return new NAACCRXmlNavigator(dictionary, TestData.XmlFile);
+            return new NAACCRXmlNavigator(dictionary, xmlFile ?? TestData.XmlFile);
         }
 
         // The records of each patient's tumors, patient by patient, then CloseStreams as the caller does.
@@ -42,6 +42,24 @@ namespace Tests
             Assert.Equal(new[] { 1, 2, 1 }, patients.Select(p => p.Count));
             string[] expected = File.ReadAllLines(TestData.FlatFile).Select(l => l.PadRight(24194)).ToArray();
             Assert.Equal(expected, patients.SelectMany(p => p));
+        }
+
+        [Fact]
+        public void PatientWithoutTumorAndDocumentItemsOnOneLineAreReadWhole()
+        {
+            // Patient 1 without its tumor, and the NaaccrData items with nothing between them.
+            string xml = File.ReadAllText(TestData.XmlFile);
+            int tumor = xml.IndexOf("    <Tumor>");
+            xml = xml.Remove(tumor, xml.IndexOf("</Tumor>") + "</Tumor>\n".Length - tumor).Replace("</Item>\n  <Item", "</Item><Item");
+            string file = TestData.TempFile(".xml");
+            File.WriteAllText(file, xml);
+            NAACCRXmlNavigator nav = Open("", file);
+            nav.ReadEditsLayout("NAACCR 18 Abstract", TestData.Metafile);
+
+            List<List<string>> patients = Walk(nav, nav.Convert);
+
+            Assert.Equal(new[] { 0, 2, 1 }, patients.Select(p => p.Count));
+            Assert.Equal(File.ReadAllLines(TestData.FlatFile).Skip(1), patients.SelectMany(p => p));
         }
 
         [Fact]

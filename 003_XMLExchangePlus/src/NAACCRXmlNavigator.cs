@@ -45,6 +45,8 @@ namespace XMLExchangePlus
                 // construct reader
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.Async = true;
+                // Closing the reader (NextPatient at the end, CloseStreams) closes the file too.
+                settings.CloseInput = true;
                 stream = new StreamReader(XmlFile);
                 reader = XmlReader.Create(stream, settings);
 
@@ -55,6 +57,8 @@ namespace XMLExchangePlus
             }
             catch (Exception e)
             {
+                if (stream != null)
+                    stream.Close();
                 throw new Exception("Exception thrown in constructor - NAACCRXmlNavigator.NAACCRXmlNavigator: " + e.Message);
             }
 
@@ -377,15 +381,13 @@ namespace XMLExchangePlus
                 // errors.
                 while (reader.Read() && reader.Name != "Patient")
                 {
-                    if (reader.Name == "Item")    // if an element
+                    if (reader.Name == "Item" && reader.NodeType == XmlNodeType.Element)    // if an element
                     {
                         reader.MoveToAttribute("naaccrId");
                         string naaccrId = reader.Value;
-                        // Moves onto the text node so Value holds the item text. An empty Item
-                        // element has no text node, so the value read here comes from whatever
-                        // node follows.
-                        reader.Read();
-                        string DataValue = reader.Value;
+                        // Reads the item text and stops on its end tag; an empty Item element
+                        // gives "" and the reader stays on it.
+                        string DataValue = reader.ReadString();
 
                         // Ids that are not in the dictionary are skipped without notice.
                         if (_dictionaryItems.ContainsKey(naaccrId))
@@ -439,9 +441,9 @@ namespace XMLExchangePlus
             // longer listed.
             Errors.Clear();
 
-            // The patient's items end at the first Tumor. Patient items placed after a tumor are
-            // read into the tumor instead.
-            while (reader.Read() && reader.Name != "Tumor")
+            // The patient's items end at the first Tumor, or at the end of a patient without one.
+            // Patient items placed after a tumor are read into the tumor instead.
+            while (reader.Read() && reader.Name != "Tumor" && reader.Name != "Patient")
             {
                 XmlNodeType nType = reader.NodeType;
                 if (nType == XmlNodeType.Element)
@@ -450,8 +452,7 @@ namespace XMLExchangePlus
                     {
                         reader.MoveToAttribute("naaccrId");
                         string naaccrId = reader.Value;
-                        reader.Read();
-                        string DataValue = reader.Value;
+                        string DataValue = reader.ReadString();
 
                         if (_dictionaryItems.ContainsKey(naaccrId))
                         {
@@ -487,8 +488,7 @@ namespace XMLExchangePlus
                     {
                         reader.MoveToAttribute("naaccrId");
                         string naaccrId = reader.Value;
-                        reader.Read();
-                        string DataValue = reader.Value;
+                        string DataValue = reader.ReadString();
 
                         if (_dictionaryItems.ContainsKey(naaccrId))
                         {
