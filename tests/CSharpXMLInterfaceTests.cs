@@ -69,9 +69,8 @@ namespace Tests
         {
             string[] lines = ConvertSampleXml();
 
-            Assert.Equal(3, lines.Length);
-            Assert.Equal(XmlRecords[0], lines[0].Substring(0, 49));
-            Assert.Equal(XmlRecords[3], lines[2].Substring(0, 49));
+            // One record per tumor: the second patient's two tumors give two records.
+            Assert.Equal(XmlRecords, lines.Select(l => l.Substring(0, 49)));
             Assert.Equal("", lines[0].Substring(49).Trim());
         }
 
@@ -83,7 +82,7 @@ namespace Tests
 
             string[] lines = ConvertSampleXml(xml);
 
-            Assert.Equal(3, lines.Length);
+            Assert.Equal(4, lines.Length);
             Assert.All(lines, l => Assert.Equal(24194, l.Length));
             Assert.StartsWith("A180          00000001", lines[0]);
         }

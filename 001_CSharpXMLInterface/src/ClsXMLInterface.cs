@@ -468,11 +468,24 @@ namespace CSharpXMLInterface
             m_streamWrite = new StreamWriter(sDestination);
             m_DictionaryPath = sDictionaryFile;
 
-            //Load Dictionary
-            LoadDictionary();
+            // Each conversion reports and uses only its own file's and dictionary's items.
+            m_lstMissingDictionaryItems.Clear();
+            dictionary.Clear();
 
-            DoWork();
-            CompleteWork();
+            try
+            {
+                //Load Dictionary
+                LoadDictionary();
+
+                DoWork();
+                CompleteWork();
+            }
+            finally
+            {
+                // The files are released also when the dictionary or the XML can't be read.
+                m_streamRead.Close();
+                m_streamWrite.Close();
+            }
 
         }
         /// <summary>
@@ -506,9 +519,15 @@ namespace CSharpXMLInterface
                         {
                             XmlNode Patient = CreatePatientNode(reader);
 
+                            // A patient that could not be read whole ends the conversion.
+                            if (Patient == null)
+                                break;
+
                             string sOutput = ConvertToNAACCRFlat(File, Patient);
 
-                            m_streamWrite.WriteLine(sOutput);
+                            // A patient whose records failed to convert writes no line.
+                            if (sOutput != "")
+                                m_streamWrite.WriteLine(sOutput);
                         }
                     } while (reader.Read());
                 }
@@ -636,6 +655,7 @@ namespace CSharpXMLInterface
             catch (Exception e)
             {
                 MessageBox.Show("Error in CreatePatientNode: " + e.Message);
+                PatientNode = null;
 
             }
             return PatientNode;
@@ -787,31 +807,46 @@ namespace CSharpXMLInterface
                 
                 //********************TUMOR element**************************
 
-                XmlNodeList cNodeTumorList = xPatient.SelectNodes("Tumor/Item");
+                // Each tumor gets a record of its own, which starts from the file and patient
+                // items above. The records are returned one per line.
+                string sPatient = SB.ToString();
+                List<string> lstRecords = new List<string>();
 
-             
-
-
-                foreach (XmlNode x in cNodeTumorList)
+                foreach (XmlNode xTumor in xPatient.SelectNodes("Tumor"))
                 {
-                    if (dictionary.ContainsKey(x.Attributes["naaccrId"].Value))
+                    SB = new StringBuilder(sPatient);
+
+                    XmlNodeList cNodeTumorList = xTumor.SelectNodes("Item");
+
+                    foreach (XmlNode x in cNodeTumorList)
                     {
-                        NAACCRItem item = dictionary[x.Attributes["naaccrId"].Value];
-                        SB.Remove(item.ColumnStart - 1, item.Length);
-                        SB.Insert(item.ColumnStart - 1, x.InnerText.PadRight(item.Length, ' '));
-                    }
-                    else
-                    {
-                        if (!m_lstMissingDictionaryItems.Contains(x.Attributes["naaccrId"].Value))
-                            m_lstMissingDictionaryItems.Add(x.Attributes["naaccrId"].Value);
+                        if (dictionary.ContainsKey(x.Attributes["naaccrId"].Value))
+                        {
+                            NAACCRItem item = dictionary[x.Attributes["naaccrId"].Value];
+                            SB.Remove(item.ColumnStart - 1, item.Length);
+                            SB.Insert(item.ColumnStart - 1, x.InnerText.PadRight(item.Length, ' '));
+                        }
+                        else
+                        {
+                            if (!m_lstMissingDictionaryItems.Contains(x.Attributes["naaccrId"].Value))
+                                m_lstMissingDictionaryItems.Add(x.Attributes["naaccrId"].Value);
+
+                        }
 
                     }
 
+                    lstRecords.Add(SB.ToString());
                 }
+
+                // A patient without tumors keeps its one record.
+                if (lstRecords.Count > 0)
+                    SB = new StringBuilder(string.Join(Environment.NewLine, lstRecords));
             }
             catch(Exception e)
             {
                 MessageBox.Show("Error in ConvertToNAACCRFlat: " + e.Message);
+                // The patient's records are left out rather than written in part.
+                SB.Clear();
             }
             return SB.ToString();
 
