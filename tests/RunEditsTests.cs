@@ -87,6 +87,8 @@ namespace Tests
             ConfigForm form = Open(TestData.FlatFile, ".txt");
             RunEdits(form);
             Assert.Equal("1/1", Errors(form));
+            Assert.Equal("4", Find<TextBox>(form, "textBoxRecordsProcessed").Text);
+            Assert.Equal(100, Find<ProgressBar>(form, "progressBarRunEDITS").Value);
             string text = File.ReadAllText(Report(form));
             Assert.Contains("Record 3  Patient ID Number = 00000002", text);
             Assert.Contains("N0002  Primary Site, Date of Diagnosis (NAACCR)  Primary Site and Date of Diagnosis must not be blank", text);

@@ -665,7 +665,6 @@ namespace geplus5
 
         private void backgroundWorkerRunEDITS_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            progressBarRunEDITS.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
             ((ProgressReport)e.UserState).UpdateProgressBar(progressBarRunEDITS, textBoxRecordsProcessed, textBoxRecordsWithErrors, textBoxErrorsReported, textBoxTimeRemaining);
         }
 

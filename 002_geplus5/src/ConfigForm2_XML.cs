@@ -187,29 +187,35 @@ namespace geplus5
             // If no tumor matches (record number 0, negative or past the end), the loops run to
             // completion and the buffer holds the last converted tumor, or stays empty when the
             // file has none.
-            while (conv.NextPatient())
+            try
             {
-                if (bStop) 
-                    break;
-
-                while (conv.NextTumor())
+                while (conv.NextPatient())
                 {
-                    buffer = conv.Convert();
-
-                    // Record numbers are 1-based and count tumors across all patients in file
-                    // order, so record 3 could be the first tumor of the second patient.
-                    if (iRecordCount == iRecordNumber)
-                    {
-                        bStop = true;
+                    if (bStop) 
                         break;
-                    }
+
+                    while (conv.NextTumor())
+                    {
+                        buffer = conv.Convert();
+
+                        // Record numbers are 1-based and count tumors across all patients in file
+                        // order, so record 3 could be the first tumor of the second patient.
+                        if (iRecordCount == iRecordNumber)
+                        {
+                            bStop = true;
+                            break;
+                        }
+                        
+                        iRecordCount++;
                     
-                    iRecordCount++;
-                
+                    }
                 }
             }
-
-            conv.CloseStreams();
+            finally
+            {
+                // The data file is released also when a tumor can't be read or converted.
+                conv.CloseStreams();
+            }
 
             return buffer;
         }
@@ -223,15 +229,21 @@ namespace geplus5
             XMLExchangePlus.NAACCRXmlNavigator conv = new XMLExchangePlus.NAACCRXmlNavigator(dict, sDataFileName);
             conv.ReadEditsLayout(m_sLayoutName, m_sMetafileName);
 
-            using (StreamWriter writer = new StreamWriter(sFlatFileName))
+            try
             {
-                while (conv.NextPatient())
+                using (StreamWriter writer = new StreamWriter(sFlatFileName))
                 {
-                    while (conv.NextTumor())
-                        writer.WriteLine(conv.Convert());
+                    while (conv.NextPatient())
+                    {
+                        while (conv.NextTumor())
+                            writer.WriteLine(conv.Convert());
+                    }
                 }
             }
-            conv.CloseStreams();
+            finally
+            {
+                conv.CloseStreams();
+            }
         }
 
         // The record type is the NaaccrData element's, the NAACCR version the base dictionary's and
@@ -243,8 +255,14 @@ namespace geplus5
             m_NAACCRVersion = dict.NAACCRVersion;
 
             XMLExchangePlus.NAACCRXmlNavigator conv = new XMLExchangePlus.NAACCRXmlNavigator(dict, dataFileName);
-            recordCount = conv.GetRecordsCount(dataFileName);
-            conv.CloseStreams();
+            try
+            {
+                recordCount = conv.GetRecordsCount(dataFileName);
+            }
+            finally
+            {
+                conv.CloseStreams();
+            }
 
             using (XmlReader reader = XmlReader.Create(dataFileName))
             {

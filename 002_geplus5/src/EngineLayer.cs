@@ -416,12 +416,11 @@ namespace geplus5
                     chkFieldSizeFieldSize = EditEngine_Interop.Edit_GetCursorIntByName(metafileID, cursorFields, "FieldLength", ref field.length);
                     chkTypeFieldSize = EditEngine_Interop.Edit_GetCursorDataByName(metafileID, cursorFields, "DataType", typeBuffer, typeFieldSize);
 
-                    // The name is read as a fixed 50 characters and cut at the first NUL. When the
-                    // first NUL sits at index 0, end is 0 rather than positive, so the raw
-                    // 50-character text is kept instead of an empty name.
+                    // The name is read as a fixed 50 characters and cut at the first NUL, so an
+                    // empty name gives "".
                     String temp = Marshal.PtrToStringAnsi(nameBuffer, 50);
                     Int32 end = temp.IndexOf('\0');
-                    if (end > 0)
+                    if (end >= 0)
                         field.name = temp.Substring(0, end);
                     else
                         field.name = temp;
@@ -509,7 +508,7 @@ namespace geplus5
 
                     String temp = Marshal.PtrToStringAnsi(nameBuffer, 50);
                     Int32 end = temp.IndexOf('\0');
-                    if (end > 0)
+                    if (end >= 0)
                         field.name = temp.Substring(0, end);
                     else
                         field.name = temp;

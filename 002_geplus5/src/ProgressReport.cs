@@ -20,12 +20,13 @@ namespace geplus5
         {
             try
             {
-                // Float division never throws here: with totalRecords at 0 the result is NaN or
-                // Infinity rather than an exception. The value is a fraction, so 50 of 200 shows
-                // as 0.25.
-                double percentage = ((float)this.processedRecords / (float)this.totalRecords);
-                
-                textBoxRecordsProcessed.Text = Convert.ToString(percentage);
+                // The bar shows the share of the records processed, so 50 of 200 shows 25; with
+                // totalRecords at 0 it shows 0.
+                double percentage = this.totalRecords > 0 ? 100.0 * this.processedRecords / this.totalRecords : 0;
+
+                progressBarRunEDITS.Value = (int)percentage;
+
+                textBoxRecordsProcessed.Text = this.processedRecords.ToString();
 
                 textBoxRecordsWithErrors.Text = this.errorRecords.ToString();
 
