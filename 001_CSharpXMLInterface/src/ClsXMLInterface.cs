@@ -627,10 +627,10 @@ namespace CSharpXMLInterface
                         }
 
                         //read once to get the value (only if it is item because tumor doesn't contain values
-                        reader.Read();
+                        //an empty Item element gives "" and the reader stays on it, else it stops on the end tag
 
                         //Append Value
-                        itemNode.InnerText = reader.Value;
+                        itemNode.InnerText = reader.ReadString();
 
                         //Add item node under the current startNode 
                         startNode.AppendChild(itemNode);
@@ -693,15 +693,11 @@ namespace CSharpXMLInterface
                     }
 
 
-                    reader.Read();
-
-                    //Append Value
-                    itemNode.InnerText = reader.Value;
+                    //Append Value: the item's text, "" for an empty Item element. The reader stops on
+                    //the Item end tag (or the empty element), and the loop's read moves past it.
+                    itemNode.InnerText = reader.ReadString();
 
                     FileNode.AppendChild(itemNode);
-
-                    // This extra read moves past the Item end tag.
-                    reader.Read();
                 }
             }
             return FileNode;
