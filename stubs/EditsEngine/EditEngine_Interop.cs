@@ -1,4 +1,4 @@
-// Stand-in for the native edits engine that 002_geplus5 calls (the engine itself can't be had here).
+// Stand-in for the native edits engine that geplus5 calls (the engine itself can't be had here).
 // Each entry point keeps the native calling pattern: int return codes (0 = success), ids for open
 // metafiles, named cursors over SQL queries, and ANSI text copied into caller buffers.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for TaldaDor.Edits.EditsEngine, the edits engine's managed API that
-// 001_CSharpXMLInterface uses: it opens a metafile and runs queries on it.
+// CSharpXMLInterface uses: it opens a metafile and runs queries on it.
 using System;
 using System.Data;
 using System.Text;

@@ -1,5 +1,5 @@
 // Stand-in for the XMLPlus API (the native NAACCR XML library, which can't be had here), with the
-// members that 001_CSharpXMLInterface calls. Each id holds a loaded dictionary (naaccrId and
+// members that CSharpXMLInterface calls. Each id holds a loaded dictionary (naaccrId and
 // naaccrNum of its ItemDefs) and either a NAACCR XML file being written (NaaccrData, Patient,
 // Tumor and Item elements) or one being read patient by patient, whose items are handed to the
 // caller's callback function pointer. Return codes: 0 success, nonzero error.
