@@ -9,7 +9,7 @@ namespace Tests
 {
     public class XMLExchangePlusTests
     {
-        // As ConfigForm2_XML.cs opens it: base dictionary, user dictionary name, true.
+        // As ConfigForm.XmlDataFile.cs opens it: base dictionary, user dictionary name, true.
         static NAACCRXmlNavigator Open(string userDictionary, string xmlFile = null)
         {
             NAACCRDictionary dictionary = new NAACCRDictionary();
