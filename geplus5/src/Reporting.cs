@@ -12,15 +12,15 @@ namespace geplus5
         {
             // Fallback report name, kept only if editrun has no "Data File" row.
             string rptName = "default_rpt.txt";
-            string st11 = Path.GetDirectoryName(Application.ExecutablePath);
-            st11 = Path.Combine(st11, "EDITS Databases");
-            OpenFileDialog ofd1 = new OpenFileDialog();
-            ofd1.InitialDirectory = st11;
-            ofd1.Filter = "Report databases *.db|*.db";
-            if (ofd1.ShowDialog() != DialogResult.OK)
+            string databaseFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            databaseFolder = Path.Combine(databaseFolder, "EDITS Databases");
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.InitialDirectory = databaseFolder;
+            dialog.Filter = "Report databases *.db|*.db";
+            if (dialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            string dbSource = ofd1.FileName;
+            string dbSource = dialog.FileName;
             int totErrors = 0, totErrMsg = 0;
             List<List<string>> dbList = new List<List<string>>();
 
@@ -35,14 +35,14 @@ namespace geplus5
                     SQLiteDataReader rdr = cmd.ExecuteReader();
                     while (rdr.Read())
                     {
-                        List<string> sl1 = new List<string>();
+                        List<string> dbRow = new List<string>();
                         // Only the first two columns are read, as key and value; every row is kept
                         // in dbList in read order.
                         string dbKey = rdr[0].ToString();
                         string dbVal = rdr[1].ToString();
-                        sl1.Add(dbKey);
-                        sl1.Add(dbVal);
-                        dbList.Add(sl1);
+                        dbRow.Add(dbKey);
+                        dbRow.Add(dbVal);
+                        dbList.Add(dbRow);
                         if (dbKey == "Data File")
                             rptName = dbVal;
 
@@ -56,23 +56,23 @@ namespace geplus5
                 }
             }
 
-            PrintPreviousEDITSRunForm f2 = new PrintPreviousEDITSRunForm();
-            f2.Text = "Print Previous EDITS Run - " + ofd1.FileName;
-            f2.dbfilename = ofd1.FileName;
-            f2.defaultReportName = rptName;
-            f2.runSummary = dbList;
-            f2.numErrorRecords = totErrors;
-            f2.numMessages = totErrMsg;
+            PrintPreviousEDITSRunForm runForm = new PrintPreviousEDITSRunForm();
+            runForm.Text = "Print Previous EDITS Run - " + dialog.FileName;
+            runForm.dbfilename = dialog.FileName;
+            runForm.defaultReportName = rptName;
+            runForm.runSummary = dbList;
+            runForm.numErrorRecords = totErrors;
+            runForm.numMessages = totErrMsg;
 
             // Attaches the form to the enclosing MDI parent when parentForm is itself a child,
             // otherwise to parentForm; setting MdiParent to a form that is not an MDI container
             // throws.
             if (parentForm.MdiParent != null)
-                f2.MdiParent = parentForm.MdiParent;
+                runForm.MdiParent = parentForm.MdiParent;
             else
-                f2.MdiParent = parentForm;
+                runForm.MdiParent = parentForm;
 
-            f2.Show();
+            runForm.Show();
         }
     }
 }
