@@ -98,17 +98,17 @@ namespace XMLExchangePlus
                         if (this.RecordType == "A" || this.RecordType == "M")
                         {
                             RecordLength = 24194;
-                            response = new StringBuilder(new String(' ', 24194));
+                            response = new StringBuilder(new String(' ', RecordLength));
                         }
                         else if (this.RecordType == "C")
                         {
                             RecordLength = 6154;
-                            response = new StringBuilder(new String(' ', 6154));
+                            response = new StringBuilder(new String(' ', RecordLength));
                         }
                         else if (this.RecordType == "I")
                         {
                             RecordLength = 4048;
-                            response = new StringBuilder(new String(' ', 4048));
+                            response = new StringBuilder(new String(' ', RecordLength));
                         }
                     }
                     else if (NaaccrVersion.StartsWith("16"))
@@ -116,17 +116,17 @@ namespace XMLExchangePlus
                         if (this.RecordType == "A" || this.RecordType == "M")
                         {
                             RecordLength = 22824;
-                            response = new StringBuilder(new String(' ', 22824));
+                            response = new StringBuilder(new String(' ', RecordLength));
                         }
                         else if (this.RecordType == "C")
                         {
                             RecordLength = 5564;
-                            response = new StringBuilder(new String(' ', 5564));
+                            response = new StringBuilder(new String(' ', RecordLength));
                         }
                         else if (this.RecordType == "I")
                         {
                             RecordLength = 3339;
-                            response = new StringBuilder(new String(' ', 3339));
+                            response = new StringBuilder(new String(' ', RecordLength));
                         }
                     }
                     else

@@ -418,7 +418,7 @@ namespace geplus5
 
                     // The name is read as a fixed 50 characters and cut at the first NUL, so an
                     // empty name gives "".
-                    String temp = Marshal.PtrToStringAnsi(nameBuffer, 50);
+                    String temp = Marshal.PtrToStringAnsi(nameBuffer, nameFieldSize);
                     Int32 end = temp.IndexOf('\0');
                     if (end >= 0)
                         field.name = temp.Substring(0, end);
@@ -506,7 +506,7 @@ namespace geplus5
                     chkFieldSizeFieldSize = EditEngine_Interop.Edit_GetCursorIntByName(metafileID, cursorField, "FieldLength", ref field.length);
                     chkTypeFieldSize = EditEngine_Interop.Edit_GetCursorDataByName(metafileID, cursorField, "DataType", typeBuffer, typeFieldSize);
 
-                    String temp = Marshal.PtrToStringAnsi(nameBuffer, 50);
+                    String temp = Marshal.PtrToStringAnsi(nameBuffer, nameFieldSize);
                     Int32 end = temp.IndexOf('\0');
                     if (end >= 0)
                         field.name = temp.Substring(0, end);
