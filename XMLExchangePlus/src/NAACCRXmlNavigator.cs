@@ -392,38 +392,38 @@ namespace XMLExchangePlus
                         // Ids that are not in the dictionary are skipped without notice.
                         if (_dictionaryItems.ContainsKey(naaccrId))
                         {
-                            NAACCRItem PatientItem = _dictionaryItems[naaccrId];
-                            PatientItem.DataValue = DataValue;
+                            NAACCRItem DocumentItem = _dictionaryItems[naaccrId];
+                            DocumentItem.DataValue = DataValue;
 
                             if (ValidateDataElements)
                             {
-                                if (!ValidateDataType(PatientItem))
+                                if (!ValidateDataType(DocumentItem))
                                 {
                                     // Finds the first error for this item number. If the same item
                                     // already failed another check, the message of that earlier
                                     // error is reported.
-                                    ValidationError err = Errors.Find(x => x.Item.ItemNumber == PatientItem.ItemNumber);
+                                    ValidationError err = Errors.Find(x => x.Item.ItemNumber == DocumentItem.ItemNumber);
                                     ValidationErrorArgument args = new ValidationErrorArgument();
                                     args.NaaccrId = err.Item.NaaccrId;
                                     args.ErrorType = "datatype";
                                     args.ErrorMessage = err.Message;
-                                    OnValidationError(PatientItem, args);
+                                    OnValidationError(DocumentItem, args);
                                 }
 
-                                if (!ValidateLength(PatientItem))
+                                if (!ValidateLength(DocumentItem))
                                 {
-                                    ValidationError err = Errors.Find(x => x.Item.ItemNumber == PatientItem.ItemNumber);
+                                    ValidationError err = Errors.Find(x => x.Item.ItemNumber == DocumentItem.ItemNumber);
                                     ValidationErrorArgument args = new ValidationErrorArgument();
                                     args.NaaccrId = err.Item.NaaccrId;
                                     args.ErrorType = "length";
                                     args.ErrorMessage = err.Message;
-                                    OnValidationError(PatientItem, args);
+                                    OnValidationError(DocumentItem, args);
                                 }
                             }
 
                             // Add throws when an id repeats at this level. The exception is then
                             // wrapped by the catch below.
-                            DocumentDataElements.Add(PatientItem.NaaccrId, PatientItem);
+                            DocumentDataElements.Add(DocumentItem.NaaccrId, DocumentItem);
                         }
                     }
                 }

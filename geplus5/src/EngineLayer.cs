@@ -260,10 +260,10 @@ namespace geplus5
                 int rowIndex = 0;
                 // The set tag is the only caller input, and it goes into a quoted literal after
                 // quote-doubling. For example, O'Neil becomes O''Neil.
-                String queryEditsets = "SELECT a.EditTag, a.EditName, d.AdminCode from EE_Edits a, EE_EditSetEditsPivot b, EE_Editsets c, EE_Agencies d WHERE a.PKey = b.EditPKey AND b.EditSetPKey = c.PKey AND a.AgencyPKey = d.PKey AND c.EditSetTag = '" + EscapeLiteral(editsetTag) + "' ORDER BY EditName ASC";
+                String queryEdits = "SELECT a.EditTag, a.EditName, d.AdminCode from EE_Edits a, EE_EditSetEditsPivot b, EE_Editsets c, EE_Agencies d WHERE a.PKey = b.EditPKey AND b.EditSetPKey = c.PKey AND a.AgencyPKey = d.PKey AND c.EditSetTag = '" + EscapeLiteral(editsetTag) + "' ORDER BY EditName ASC";
                 String cursorEdits = "Edits";
 
-                res = EditEngine_Interop.Edit_OpenCursor(metafileID, cursorEdits, queryEditsets);
+                res = EditEngine_Interop.Edit_OpenCursor(metafileID, cursorEdits, queryEdits);
                 if (res != 0)
                     result = false;
 
