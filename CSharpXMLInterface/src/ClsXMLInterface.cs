@@ -356,10 +356,10 @@ namespace CSharpXMLInterface
             {
                 XmlNode x = oItemNodes[i];
 
-                string sNaaccrId = Convert.ToString(x.Attributes["naaccrId"].Value);
+                string sNaaccrId = x.Attributes["naaccrId"].Value;
                 int iLength = Convert.ToInt32(x.Attributes["length"].Value);
                 int iStartPos = Convert.ToInt32(x.Attributes["startColumn"].Value);
-                string sParentXMLElement = Convert.ToString(x.Attributes["parentXmlElement"].Value);
+                string sParentXMLElement = x.Attributes["parentXmlElement"].Value;
                 LayOutDef LO = new LayOutDef();
                 LO.iLength = iLength;
                 LO.iStartPos = iStartPos;
@@ -870,23 +870,23 @@ namespace CSharpXMLInterface
             //Read each element with def: which is itemdef-> and save it as NAACCRItem object
             foreach (XmlNode node in nodes)
             {
-                NAACCRItem items = new NAACCRItem();
+                NAACCRItem item = new NAACCRItem();
 
-                items.ItemNumber = int.Parse(node.Attributes["naaccrNum"].Value.ToString());
+                item.ItemNumber = int.Parse(node.Attributes["naaccrNum"].Value);
 
-                items.LongName = node.Attributes["naaccrName"].Value.ToString();
+                item.LongName = node.Attributes["naaccrName"].Value;
 
-                items.NaaccrId = node.Attributes["naaccrId"].Value.ToString();
+                item.NaaccrId = node.Attributes["naaccrId"].Value;
 
-                items.Length = int.Parse(node.Attributes["length"].Value.ToString());
+                item.Length = int.Parse(node.Attributes["length"].Value);
 
-                items.ColumnStart = int.Parse(node.Attributes["startColumn"].Value.ToString());
+                item.ColumnStart = int.Parse(node.Attributes["startColumn"].Value);
 
-                items.ParentElement = node.Attributes["parentXmlElement"].Value.ToString();
+                item.ParentElement = node.Attributes["parentXmlElement"].Value;
 
                 //add to the dictionary(id-value pair)
-                if (!dictionary.ContainsKey(items.NaaccrId))
-                    dictionary.Add(items.NaaccrId,items);
+                if (!dictionary.ContainsKey(item.NaaccrId))
+                    dictionary.Add(item.NaaccrId,item);
 
             }
 
